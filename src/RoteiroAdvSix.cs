@@ -1,0 +1,295 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections;
+using System.Collections.Generic;
+using System;
+
+/// <summary>
+/// One computer opponent. It dives after a timed start, swims in -x to the turn trigger, is held at
+/// x 550 while turning, swims back in +x, and stops at the finish trigger.
+/// </summary>
+public class RoteiroAdvSix : MonoBehaviour 
+{
+
+	public static float tempo = 0;
+	/// <summary>
+	/// Static, so every instance of this class shares one name table. Only the first three to five
+	/// slots are written, depending on the level.
+	/// </summary>
+	public static string[] advNome = new string[30];
+
+	/// <summary>
+	/// Static, so every opponent of this class moves at the same speed in a given frame.
+	/// </summary>
+	public static float velocidaTotal;
+	public static float velocidaTotalmax;
+	int numeroSorteioPele;
+	int numeroSorteioShorts;
+
+	public GameObject playerRoupa;
+	public Animation animacaoAdv;
+	public Rigidbody advRigid;
+
+	public Texture2D[] pele = new Texture2D[4];
+	public Material[] Shorts = new Material[8];
+
+	public bool largada;
+	public bool saltar;
+	public bool nadar; 
+	public bool rodar;
+	public bool nadarAoContrario;
+	public bool terminandoProva;
+	public bool esperandoResultado;
+	Vector3 aaaa;
+
+	public Transform bipedTranform;
+
+	// Use this for initialization
+	void Start () 
+	{
+		advRigid = GetComponent<Rigidbody>();
+		animacaoAdv = GetComponent<Animation>();
+
+		rodar = false;
+		largada = false;
+		nadar = false;
+		nadarAoContrario = false;
+		terminandoProva = false;
+		esperandoResultado = false;
+
+		// The skin coroutine and the start timer run independently. Names are filled in right away
+		// in the same frame.
+		StartCoroutine (RoupaPele ());
+		StartCoroutine (ComecarJogoAdv ());
+		NomesAdv ();
+	}
+
+	// Update is called once per frame
+	void Update () 
+	{
+		Habilidade ();
+		inciaContador ();
+
+		// Outbound leg. This only runs after the dive has set nadar and before the turn trigger
+		// clears it.
+		if (nadar && !rodar && !nadarAoContrario)
+		{
+			AdvNadar ();
+		}
+
+		// While turning, x is held at 550 so the turn animation plays in place at the wall.
+		if (rodar && !nadar)
+		{
+			aaaa.Set (550, transform.position.y, transform.position.z);
+			transform.position = aaaa;
+		}
+
+		NadarAoContrario ();
+
+		// After the finish the swimmer is also held at x 550 every frame, which overrides any
+		// later movement.
+		if (esperandoResultado)
+		{
+			aaaa.Set (550, transform.position.y, transform.position.z);
+			transform.position = aaaa;
+		}
+	}
+
+	public void inciaContador()
+	{
+		if (RoteiroGame.Largada)
+		{
+			largada = true;
+		}
+	}
+
+	IEnumerator ComecarJogoAdv()
+	{
+		// Waits 20 s before getting ready. The dive lands 25.2 to 25.8 s after Start.
+		yield return new WaitForSeconds (20);
+		animacaoAdv.Play ("PreaparaSaltoAdv");
+		// A random wait of 5.2 to 5.8 s staggers the dives so opponents don't leave the block
+		// together.
+		yield return new WaitForSeconds (UnityEngine.Random .Range (5.2f,5.8f));
+		largada = false;
+		saltar = true;
+		animacaoAdv.Play ("SaltoAdv");
+	}
+
+
+	void OnTriggerEnter(Collider otio)
+	{
+		if (otio.tag == ("ColisorRodando"))
+		{
+			animacaoAdv.Play ("RodandoAdv");
+			nadar = false;
+			rodar = true;
+		}
+
+		// The finish counts only on the return leg, so touching this trigger on the way out has no
+		// effect.
+		if (otio.tag == ("ColisorFinalizando") && nadarAoContrario)
+		{
+			nadarAoContrario = false;
+			nadar = false;
+			terminandoProva = true;
+			animacaoAdv.Play ("ChegadaAdv");
+		}
+	}
+
+	public void AdvNadar()
+	{
+		advRigid.transform.Translate(-Vector3.right * velocidaTotal * Time.deltaTime);
+	}
+
+	public void NadarAoContrario()
+	{
+		if (nadarAoContrario)
+		{
+			advRigid.transform.Translate(Vector3.right * velocidaTotal * Time.deltaTime);
+			animacaoAdv.Play ("NadandoAdv");
+		}
+	}
+
+	public void PlayAfterGiro()
+	{
+		// Clearing rodar stops the x-550 pin, and nadarAoContrario starts the +x swim in the same
+		// frame.
+		nadarAoContrario = true;
+		rodar = false;
+	}
+
+	public void NomesAdv()
+	{
+		if (Colisao2d.qualCompeticao == Colisao2d.btnsApertados.A4)
+		{
+			advNome[0] = "Victor";
+			advNome[1] = "Douglas";
+			advNome[2] = "Logan";
+			advNome[3] = "Clinton";
+			advNome[4] = "Ian";
+		}
+
+		else if (Colisao2d.qualCompeticao == Colisao2d.btnsApertados.A3)
+		{
+			advNome[0] = "Thierry";
+			advNome[1] = "Wei";
+			advNome[2] = "Leonardo";
+			advNome[3] = "Kane";
+			advNome[4] = "Juan";
+		}
+
+		else if (Colisao2d.qualCompeticao == Colisao2d.btnsApertados.A2)
+		{
+			advNome[0] = "Rupert";
+			advNome[1] = "Olie";
+			advNome[2] = "Rory";
+			advNome[3] = "Sea";
+			advNome[4] = "Sebastian";
+		}
+
+		else if (Colisao2d.qualCompeticao == Colisao2d.btnsApertados.A1)
+		{
+			advNome[0] = "Fred";
+			advNome[1] = "Gerald";
+			advNome[2] = "Brady";
+		}
+	}
+
+
+	public void Habilidade()
+	{
+		// The speed is re-rolled every frame within the level's band. For example, at 30 units/s
+		// and 60 fps, a frame moves 0.5 units.
+		if (Colisao2d.qualCompeticao == Colisao2d.btnsApertados.A4)
+		{
+			velocidaTotal = UnityEngine.Random.Range (27.5f, 28.5f);
+		}
+
+		if (Colisao2d.qualCompeticao == Colisao2d.btnsApertados.A3)
+		{
+			velocidaTotal = UnityEngine.Random.Range (28.5f, 29.5f);
+		}
+
+		if (Colisao2d.qualCompeticao == Colisao2d.btnsApertados.A2)
+		{
+			velocidaTotal = UnityEngine.Random.Range (30.5f, 31.5f);
+		}
+
+		if (Colisao2d.qualCompeticao == Colisao2d.btnsApertados.A1)
+		{
+			velocidaTotal = UnityEngine.Random.Range(31.5f,32.5f);
+		}
+
+		if (Colisao2d.qualCompeticao == Colisao2d.btnsApertados.S)
+		{
+			velocidaTotal = UnityEngine.Random.Range(33.5f,34.5f);
+		}
+
+	}
+
+	public void EsperandoResultado()
+	{
+		esperandoResultado = true;
+		terminandoProva = false;
+		animacaoAdv.Play ("EsperandoAdv");
+	}
+
+
+
+
+	IEnumerator RoupaPele()
+	{
+		numeroSorteioPele = UnityEngine.Random.Range(0,3);
+		numeroSorteioShorts = UnityEngine.Random.Range(1,8);
+
+		// Skin and shorts are applied one second after Start. Renderer.materials gives
+		// per-renderer instances, so the colour affects only this swimmer.
+		yield return new WaitForSeconds (1);
+
+		playerRoupa.GetComponent<Renderer>().materials[0].mainTexture = pele[numeroSorteioPele];
+		switch (numeroSorteioShorts)
+		{
+		case 1:
+			playerRoupa.GetComponent<Renderer>().materials[1].color = Color.blue;
+			break;
+
+		case 2:
+			playerRoupa.GetComponent<Renderer>().materials[1].color = Color.magenta;
+			break;
+
+		case 3:
+			playerRoupa.GetComponent<Renderer>().materials[1].color = Color.black;
+			break;
+
+		case 4:
+			playerRoupa.GetComponent<Renderer>().materials[1].color = Color.white;
+			break;
+
+		case 5:
+			playerRoupa.GetComponent<Renderer>().materials[1].color = Color.yellow;
+			break;
+
+		case 6:
+			playerRoupa.GetComponent<Renderer>().materials[1].color = Color.green;
+			break;
+
+		case 7:
+			playerRoupa.GetComponent<Renderer>().materials[1].color = Color.grey;
+			break;
+
+		case 8:
+			playerRoupa.GetComponent<Renderer>().materials[1].color = Color.cyan;
+			break;
+		}
+	}
+
+	public void aoSaltar()
+	{
+		// Swimming begins once the dive finishes. From then on, Update moves the swimmer in -x
+		// each frame.
+		saltar = false;
+		nadar = true;
+		animacaoAdv.Play ("NadandoAdv");
+	}
+}
