@@ -57,8 +57,7 @@ public class Registro : MonoBehaviour {
     {
 
         
-        // Cycles -1, 0, 1, 2, 3 and then back to -1; value 0 has no colour in MudarCorDoQuadrado,
-        // so the square keeps its last colour.
+        // Cycles 0, 1, 2, 3 and then back to 0; each value has its colour in MudarCorDoQuadrado.
         if(NadadorAgasalho.numeroPele > 2)
         {
            NadadorAgasalho.numeroPele = -1;
@@ -72,7 +71,7 @@ public class Registro : MonoBehaviour {
     public void MudarCorDoQuadrado()
     {
 
-        if(NadadorAgasalho.numeroPele == -1)
+        if(NadadorAgasalho.numeroPele == 0)
         {
             // Alpha is 1 out of 255, so the colour is nearly transparent.
             quadradoCorPele.color = new Color32(255,209, 127, 1);

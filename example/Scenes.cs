@@ -1,0 +1,137 @@
+// Builds each scene as the engine would load it: the objects that the scripts look up by name, the fields
+// that the engine's Inspector would fill, and the trigger boxes and clips that the jobs need. Art is a
+// blank placeholder that has only a name.
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Scenes
+{
+	public static void Register()
+	{
+		Engine.RegisterScene("MenuPrincipal", MenuPrincipal);
+		Engine.RegisterScene("Registro", Registro);
+		Engine.RegisterScene("Menu", Menu);
+		Engine.RegisterScene("Shop", Shop);
+	}
+
+	static void MenuPrincipal()
+	{
+		GameObject menu = Obj("MenuPrincipal");
+		menu.AddComponent<MenuPrincipal>();
+		menu.AddComponent<AdMob>();
+		menu.AddComponent<PlayUntyAds>();
+	}
+
+	static void Registro()
+	{
+		Obj("Registro").AddComponent<Registro>();
+		Obj("CorPele").AddComponent<Image>();
+		Obj("Age").AddComponent<Text>();
+		Obj("ToMenu").AddComponent<Button>();
+		Obj("TextoNome").AddComponent<Text>();
+	}
+
+	static void Menu()
+	{
+		GameObject menuCanvas = Obj("MenuCanvas");
+		foreach (string name in new[] { "Force", "Resistence", "Alegria", "MedalhaOuro", "MedalhaPrata", "MedalhaBronze", "Nivel", "MelhorTempo", "Idade" })
+			Obj(name, menuCanvas).AddComponent<Text>();
+		Obj("AlegriaImagem", menuCanvas).AddComponent<Image>();
+		Obj("QualCompeticao", menuCanvas).AddComponent<Image>();
+
+		GameObject menuGO = Obj("Menu");
+		Menu menu = menuGO.AddComponent<Menu>();
+		menu.menuCanvas = menuCanvas;
+		menu.calendarioCanvas = Obj("CalendarioCanvas");
+		menu.canvasCaridade = Obj("CaridadeCanvas");
+		menu.menuExit = Obj("MenuExit");
+		menu.atualTextureCompeticao = Sprites("A4", "A3", "A2", "A1", "S");
+		menu.statusAlegriaTexture = Sprites("Triste", "Normal", "Feliz");
+		menuGO.AddComponent<Player>();
+		menuGO.AddComponent<SaveGame>();
+		Obj("Particle System").AddComponent<ParticleSystem>();
+
+		GameObject fadeGO = Obj("Fade");
+		fadeGO.AddComponent<Image>();
+		Animator fade = fadeGO.AddComponent<Animator>();
+		fade.SetInteger("state", 0);
+		fadeGO.AddComponent<Fadein>().fade = fade;
+
+		// The week bar is tall enough to reach every row, and narrow enough to touch only its column.
+		Obj("Calendario", menu.calendarioCanvas).AddComponent<Calendario>();
+		Obj("Dias", menu.calendarioCanvas).AddComponent<Text>();
+		GameObject barra = Obj("BtnBarra", menu.calendarioCanvas);
+		barra.AddComponent<Colisao2d>();
+		barra.AddComponent<BoxCollider2D>().size = new Vector2(10, 400);
+		barra.transform.localPosition = new Vector3(-193, -27, 0);
+		foreach (string tier in new[] { "4", "3", "2", "1", "S" })
+		{
+			GameObject botao = Obj(tier == "S" ? "BtnS" : "BtnA" + tier, menu.calendarioCanvas, "btn" + tier);
+			botao.AddComponent<Button>();
+			botao.AddComponent<BoxCollider2D>().size = new Vector2(10, 20);
+			botao.transform.localPosition = new Vector3(-500, 0, 0);
+		}
+	}
+
+	static void Shop()
+	{
+		GameObject canvasShop = Obj("CanvasShop");
+		Obj("Points", canvasShop).AddComponent<Text>();
+		Text dinheiro = Obj("Dinheiro", canvasShop).AddComponent<Text>();
+		Button[] uniformes = Enumerable.Range(1, 8).Select(i => Obj("Uniforme" + i, canvasShop).AddComponent<Button>()).ToArray();
+		// The suits above the first two start locked: the shop only ever unlocks them by level.
+		foreach (Button uniforme in uniformes.Skip(2))
+			uniforme.interactable = false;
+
+		GameObject canvasGolden = Obj("CanvasGolden");
+		GoldenTicket golden = Obj("GoldenTicket", canvasGolden).AddComponent<GoldenTicket>();
+		golden.goldenCanvas = canvasGolden;
+		golden.shopCanvas = canvasShop;
+		golden.input = Obj("Codigo", canvasGolden).AddComponent<Text>();
+		GameObject enter = Obj("Enter", canvasGolden);
+		golden.enter = enter.AddComponent<Button>();
+		golden.enterImage = enter.AddComponent<Image>();
+
+		GameObject nadadorRoupa = Obj("NadadorRoupa");
+		NadadorAgasalho agasalho = nadadorRoupa.AddComponent<NadadorAgasalho>();
+		agasalho.ArrayAgasalho = Textures("Agasalho", 8);
+		agasalho.ArrayCalça = Textures("Calca", 8);
+		agasalho.ArrayPele = Textures("Pele", 4);
+		Obj("Body", nadadorRoupa).AddComponent<Renderer>().materials = Materials(3);
+
+		GameObject nadadorSemRoupa = Obj("NadadorSemRoupa");
+		PlayerNadador nadador = nadadorSemRoupa.AddComponent<PlayerNadador>();
+		nadador.ArrayPele = Textures("Pele", 4);
+		nadador.ArrayShorts = Textures("Shorts", 8);
+		Obj("Shorts", nadadorSemRoupa).AddComponent<Renderer>().materials = Materials(2);
+
+		Shop shop = Obj("Shop").AddComponent<Shop>();
+		shop.canvasShop = canvasShop;
+		shop.canvasGolden = canvasGolden;
+		shop.nadadorRoupa = nadadorRoupa;
+		shop.nadadorSemRoupa = nadadorSemRoupa;
+		shop.txtDinheiro = dinheiro;
+		shop.btnUniforme1 = uniformes[0];
+		shop.btnUniforme2 = uniformes[1];
+		shop.btnUniforme3 = uniformes[2];
+		shop.btnUniforme4 = uniformes[3];
+		shop.btnUniforme5 = uniformes[4];
+		shop.btnUniforme6 = uniformes[5];
+		shop.btnUniforme7 = uniformes[6];
+		shop.btnUniforme8 = uniformes[7];
+	}
+
+	static GameObject Obj(string name, GameObject parent = null, string tag = "Untagged")
+	{
+		GameObject o = new GameObject(name) { tag = tag };
+		o.transform.parent = parent?.transform;
+		return o;
+	}
+
+	static Sprite[] Sprites(params string[] names) => names.Select(n => new Sprite { name = n }).ToArray();
+
+	static Texture2D[] Textures(string name, int count) => Enumerable.Range(0, count).Select(i => new Texture2D(1, 1) { name = name + i }).ToArray();
+
+	static Material[] Materials(int count) => Enumerable.Range(0, count).Select(i => new Material()).ToArray();
+}
