@@ -88,6 +88,8 @@ public static class Program
 				screen.Append(" image " + image.sprite?.name + Tint(image.color));
 			if (o.GetComponent<SpriteRenderer>() is SpriteRenderer sprite)
 				screen.Append(" sprite " + sprite.sprite?.name);
+			if (o.GetComponent<RectTransform>() is RectTransform bar)
+				screen.Append(" size " + bar.sizeDelta);
 			if (o.GetComponent<Renderer>() is Renderer renderer)
 				screen.Append(" wears " + string.Join(", ", renderer.materials.Select(m => m.mainTexture?.name + Tint(m.color))));
 			if (o.GetComponent<Button>() is Button button)

@@ -13,6 +13,8 @@ public static class Scenes
 		Engine.RegisterScene("Registro", Registro);
 		Engine.RegisterScene("Menu", Menu);
 		Engine.RegisterScene("Shop", Shop);
+		Engine.RegisterScene("TreinoForca", () => Treino(true));
+		Engine.RegisterScene("TreinoVelocidade", () => Treino(false));
 	}
 
 	static void MenuPrincipal()
@@ -122,6 +124,43 @@ public static class Scenes
 		shop.btnUniforme8 = uniformes[7];
 	}
 
+	/// <summary>
+	/// The strength (musculação) or the speed (esteira) training.
+	/// </summary>
+	static void Treino(bool musculacao)
+	{
+		GameObject roteiroGO = Obj("RoteiroTreinos");
+		RoteiroTreinos roteiro = roteiroGO.AddComponent<RoteiroTreinos>();
+		roteiro.arrayContagem = Sprites("3", "2", "1");
+		roteiro.clicks = roteiroGO.AddComponent<AudioSource>();
+		roteiro.bii = roteiroGO.AddComponent<AudioSource>();
+		Obj("CanvasTutorial");
+		GameObject canvasTreino = Obj("CanvasTreino");
+		Obj("Sequencias", canvasTreino).AddComponent<Text>();
+		RectTransform barraForca = Obj("BarraForca", canvasTreino).AddComponent<RectTransform>();
+		GameObject canvasPosTreino = Obj("CanvasPosTreino");
+		foreach (string name in new[] { "Adquirido", "Series", "Total" })
+			Obj(name, canvasPosTreino).AddComponent<Text>();
+		Obj("Contagem").AddComponent<SpriteRenderer>();
+
+		GameObject atleta = Obj("Atleta");
+		if (musculacao)
+		{
+			Sistemamusculacao sistema = atleta.AddComponent<Sistemamusculacao>();
+			sistema.animationPlayer = Animate(atleta, Clip("musculation", 1));
+			sistema.barraForca = barraForca;
+			GameObject aparelho = Obj("Aparelho");
+			sistema.aparelhoAnimation = Animate(aparelho, Clip("MusculationElastico", 1, "Aparelho"));
+			aparelho.AddComponent<Mais>();
+		}
+		else
+		{
+			SistemaEsteira sistema = atleta.AddComponent<SistemaEsteira>();
+			sistema.animationPlayer = Animate(atleta, Clip("corrida", 1));
+			sistema.barraForca = barraForca;
+		}
+	}
+
 	static GameObject Obj(string name, GameObject parent = null, string tag = "Untagged")
 	{
 		GameObject o = new GameObject(name) { tag = tag };
@@ -134,4 +173,23 @@ public static class Scenes
 	static Texture2D[] Textures(string name, int count) => Enumerable.Range(0, count).Select(i => new Texture2D(1, 1) { name = name + i }).ToArray();
 
 	static Material[] Materials(int count) => Enumerable.Range(0, count).Select(i => new Material()).ToArray();
+
+	static Animation Animate(GameObject o, params AnimationClip[] clips)
+	{
+		Animation animation = o.AddComponent<Animation>();
+		foreach (AnimationClip clip in clips)
+			animation.AddClip(clip, clip.name);
+		return animation;
+	}
+
+	/// <summary>
+	/// A clip of that length whose event, if it has one, calls that method at its end.
+	/// </summary>
+	static AnimationClip Clip(string name, float length, string endEvent = null)
+	{
+		AnimationClip clip = new AnimationClip { name = name, length = length };
+		if (endEvent != null)
+			clip.AddEvent(new AnimationEvent { time = length, functionName = endEvent });
+		return clip;
+	}
 }

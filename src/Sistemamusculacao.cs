@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Drives one strength session through static flags in RoteiroTreinos: while treino is set, peso
-/// runs every frame; once postreino is set, posTreino runs every frame.
+/// runs every frame; once postreino is set, posTreino runs once.
 /// </summary>
 public class Sistemamusculacao : MonoBehaviour
 {
@@ -23,6 +23,8 @@ public class Sistemamusculacao : MonoBehaviour
 	public GameObject aSomaGO;
 	public Text seriesFeito;
 	public GameObject seriesFeitoGO;
+
+	private bool recompensado;
     // Use this for initialization
     void Start ()
 	{
@@ -56,9 +58,11 @@ public class Sistemamusculacao : MonoBehaviour
 			peso();
 		}
 
-		if(RoteiroTreinos.postreino == true)
+		// recompensado makes the reward run once, though postreino stays true afterwards.
+		if(RoteiroTreinos.postreino == true && !recompensado)
 		{
 			posTreino();
+			recompensado = true;
 		}
 	}
 	
@@ -112,10 +116,6 @@ public class Sistemamusculacao : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// Nothing in this method clears postreino, so while the flag stays set, the week, happiness
-	/// and strength change again on every frame.
-	/// </summary>
 	void posTreino()
 	{
 		Calendario.semanas++; // a cada treino feito, pula um dia na semana

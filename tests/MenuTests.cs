@@ -104,10 +104,14 @@ public class MenuTests
 		Assert.False(Game.Shown("MenuExit"));
 		Assert.Contains("OpenURL https://forms.example/ajudenos", Game.Output(() => Game.Play("press Menu.Ajudenos")));
 
-		Game.Play("press Menu.BtnShop");
-		Assert.Equal("Shop", Application.loadedLevelName);
-		Game.Play("press Shop.BtnMenu");
-		Assert.Equal("Menu", Application.loadedLevelName);
+		foreach ((string button, string scene, string back) in new[] { ("BtnShop", "Shop", "Shop.BtnMenu"),
+			("TreinoForca", "TreinoForca", "RoteiroTreinos.BtnVoltar"), ("TreinoVelocidade", "TreinoVelocidade", "RoteiroTreinos.BtnVoltar") })
+		{
+			Game.Play("press Menu." + button);
+			Assert.Equal(scene, Application.loadedLevelName);
+			Game.Play("press " + back);
+			Assert.Equal("Menu", Application.loadedLevelName);
+		}
 		Game.Play("press Menu.BtnSair");
 		Assert.True(Engine.quit);
 	}
