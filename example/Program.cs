@@ -91,7 +91,7 @@ public static class Program
 			if (o.GetComponent<RectTransform>() is RectTransform bar)
 				screen.Append(" size " + bar.sizeDelta);
 			if (o.GetComponent<Renderer>() is Renderer renderer)
-				screen.Append(" wears " + string.Join(", ", renderer.materials.Select(m => m.mainTexture?.name + Tint(m.color))));
+				screen.Append(" wears " + string.Join(", ", renderer.materials.Select(m => (m.mainTexture?.name + Tint(m.color)).Trim())));
 			if (o.GetComponent<Button>() is Button button)
 				screen.Append(button.interactable ? " button" : " button locked");
 			if (o.GetComponent<ParticleSystem>() is ParticleSystem particles && particles.isPlaying)

@@ -15,6 +15,7 @@ public static class Scenes
 		Engine.RegisterScene("Shop", Shop);
 		Engine.RegisterScene("TreinoForca", () => Treino(true));
 		Engine.RegisterScene("TreinoVelocidade", () => Treino(false));
+		Engine.RegisterScene("Jogo", Jogo);
 	}
 
 	static void MenuPrincipal()
@@ -159,6 +160,106 @@ public static class Scenes
 			sistema.animationPlayer = Animate(atleta, Clip("corrida", 1));
 			sistema.barraForca = barraForca;
 		}
+	}
+
+	/// <summary>
+	/// The race: the swimmers go out along -x from the start and finish wall to the turn wall and back,
+	/// one lane each along z, lane 5 the player's.
+	/// </summary>
+	static void Jogo()
+	{
+		Obj("Main Camera").AddComponent<Camera>();
+		Obj("CameraNomes");
+		Wall("ColisorRodando", 550);
+		Wall("ColisorFinalizando", 1050).AddComponent<TerminandoProva>().Lugares = new string[8];
+
+		GameObject cube = Swimmer("Cube", "player1", 5, "Copia", "playAfterGiro", "EsperandoResu");
+		RoteiroGame roteiro = cube.AddComponent<RoteiroGame>();
+		roteiro.somTakeYourMark = cube.AddComponent<AudioSource>();
+		roteiro.somBam = cube.AddComponent<AudioSource>();
+		roteiro.somTorcida = cube.AddComponent<AudioSource>();
+		roteiro.somApareceNome = cube.AddComponent<AudioSource>();
+		roteiro.somSaltar = cube.AddComponent<AudioSource>();
+		roteiro.somAplausos = cube.AddComponent<AudioSource>();
+		cube.AddComponent<PlayerGame>();
+		Obj("PlayerUnity").AddComponent<textojogo>();
+
+		Rival<RoteiroAdv>("Adv", 1);
+		Rival<RoteiroAdvTwo>("AdvTwo", 2);
+		Rival<RoteiroAdvThree>("AdvTrhee", 3);
+		Rival<RoteiroAdvFour>("AdvFour", 4);
+		Rival<RoteiroAdvSix>("AdvSix", 6);
+		Rival<RoteiroAdvSeven>("AdvSeven", 7);
+		Rival<RoteiroAdvEight>("AdvEight", 8);
+
+		GameObject nomesRaias = Obj("NomesRaias");
+		nomesRaias.AddComponent<Animator>();
+		for (int raia = 1; raia <= 8; raia++)
+			Obj("NomeRaia" + raia, nomesRaias).AddComponent<TextMesh>();
+		GameObject canvasTutorial = Canvas("CanvasTutorial");
+		GameObject frases = Obj("Frases", canvasTutorial);
+		frases.AddComponent<Text>();
+		frases.AddComponent<Textos>();
+		GameObject canvasNomes = Canvas("CanvasNomes");
+		foreach (string name in new[] { "Player1", "Player2", "Player3", "Player4", "Player6", "Player7", "Player8", "PlayerJogador", "Competicao" })
+			Obj(name, canvasNomes).AddComponent<Text>();
+		Canvas("CanvasSalto");
+		GameObject canvasMovimento = Canvas("CanvasMovimento");
+		Obj("BtnLeft", canvasMovimento);
+		Obj("BtnRight", canvasMovimento);
+		GameObject tempo = Obj("Tempo");
+		tempo.AddComponent<Text>();
+		tempo.AddComponent<Tempo>();
+		GameObject canvasResultado = Obj("CanvasResultado");
+		for (int lugar = 1; lugar <= 8; lugar++)
+			Obj("Nome" + lugar, canvasResultado).AddComponent<Text>();
+
+		GameObject debugGO = Obj("DEbugVelocidade");
+		DEbugVelocidade debug = debugGO.AddComponent<DEbugVelocidade>();
+		GameObject[] textos = new[] { "TextoA4", "TextoA3", "TextoA2", "TextoA1", "TextoS", "TextoVelocidade" }.Select(n => Obj(n, debugGO)).ToArray();
+		foreach (GameObject texto in textos)
+			texto.AddComponent<Text>();
+		(debug.textoA4, debug.textoA3, debug.textoA2, debug.textoA1, debug.textoS, debug.textoVelocidade) = (textos[0], textos[1], textos[2], textos[3], textos[4], textos[5]);
+	}
+
+	static GameObject Wall(string tag, float x)
+	{
+		GameObject wall = Obj(tag, null, tag);
+		wall.AddComponent<BoxCollider>().size = new Vector3(10, 50, 250);
+		wall.transform.position = new Vector3(x, 0, 112.5f);
+		return wall;
+	}
+
+	/// <summary>
+	/// A swimmer at the start wall in its lane, with its clips: the dive, the turn and the finish each
+	/// end in an event.
+	/// </summary>
+	static GameObject Swimmer(string name, string tag, int raia, string clips, string aposGiro, string aposChegada)
+	{
+		GameObject swimmer = Obj(name, null, tag);
+		swimmer.AddComponent<Rigidbody>();
+		swimmer.AddComponent<BoxCollider>().size = new Vector3(10, 10, 10);
+		swimmer.transform.position = new Vector3(1050, 0, 25 * raia);
+		Animate(swimmer, Clip("PreaparaSalto" + clips, 5), Clip("Salto" + clips, 1, "aoSaltar"), Clip("Nadando" + clips, 1),
+			Clip("Rodando" + clips, 1, aposGiro), Clip("Chegada" + clips, 1, aposChegada), Clip("Esperando" + clips, 1));
+		return swimmer;
+	}
+
+	static void Rival<T>(string name, int raia) where T : MonoBehaviour, new()
+	{
+		GameObject rival = Swimmer(name, "adv" + raia, raia, "Adv", "PlayAfterGiro", "EsperandoResultado");
+		rival.AddComponent<Renderer>().materials = Materials(2);
+		// Each rival's script is its own class: its Inspector fields are filled by name.
+		T roteiro = rival.AddComponent<T>();
+		typeof(T).GetField("playerRoupa").SetValue(roteiro, rival);
+		typeof(T).GetField("pele").SetValue(roteiro, Textures("Pele", 4));
+	}
+
+	static GameObject Canvas(string name)
+	{
+		GameObject canvas = Obj(name);
+		canvas.AddComponent<Canvas>();
+		return canvas;
 	}
 
 	static GameObject Obj(string name, GameObject parent = null, string tag = "Untagged")

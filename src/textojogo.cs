@@ -230,8 +230,8 @@ public class textojogo : MonoBehaviour
         textoComeco7.text = RoteiroAdvSeven.advNome[nome7];
 
         //oitava raia
-        nomeTexto8.text = RoteiroAdvSeven.advNome[nome8];
-        textoComeco8.text = RoteiroAdvSeven.advNome[nome8];
+        nomeTexto8.text = RoteiroAdvEight.advNome[nome8];
+        textoComeco8.text = RoteiroAdvEight.advNome[nome8];
 
         //name da quinta raia
         textoPiscina.text = Registro.nome;

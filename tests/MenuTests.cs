@@ -179,7 +179,7 @@ public class MenuTests
 		Game.Play("press Colisao2d.btnA2", "press Colisao2d.btnA3", "press Colisao2d.btnAs", "press Colisao2d.NONE");
 		Assert.Equal(("Menu", Colisao2d.btnsApertados.none), (Application.loadedLevelName, Colisao2d.qualCompeticao));
 		Game.Play("press Colisao2d.btnA4");
-		Assert.Equal(Colisao2d.btnsApertados.A4, Colisao2d.qualCompeticao);
+		Assert.Equal(("Jogo", Colisao2d.btnsApertados.A4), (Application.loadedLevelName, Colisao2d.qualCompeticao));
 	}
 
 	[Fact]
