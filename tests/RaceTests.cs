@@ -25,6 +25,7 @@ public class RaceTests
 		Player.playerAlegria = 3;
 		Calendario.semanas = 2;
 		Game.Start("Menu");
+		int exceptions = Engine.exceptions;
 		Game.Play("press Menu.Calendariou", "wait 0.1", "press Colisao2d.btnA4");
 		Assert.Equal("Jogo", Application.loadedLevelName);
 		Assert.True(Game.Find<Canvas>("CanvasTutorial").enabled);
@@ -65,6 +66,7 @@ public class RaceTests
 		Assert.Equal(3, Calendario.semanas);
 		Assert.Equal(lugar < 3 ? 1 : 0, new[] { Player.medalhaOuro, Player.medalhaPrata, Player.medalhaBronze }.Sum());
 		Assert.Equal(Menu.MelhorTempo.ToString("00:00"), Game.Text("MelhorTempo"));
+		Assert.Equal(exceptions, Engine.exceptions);
 	}
 
 	[Fact]

@@ -66,10 +66,12 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		float _volume = 1;
-		public bool isPlaying { get; private set; }
 		public float pitch { get; set; } = 1;
 		public float volume { get => _volume; set => _volume = Math.Clamp(value, 0, 1); }
-		public void Play() { isPlaying = true; }
+		/// <summary>
+		/// No sound is played here.
+		/// </summary>
+		public void Play() { }
 	}
 
 	public class ParticleSystem : Component
@@ -95,7 +97,7 @@ namespace UnityEngine
 	{
 		internal AnimationClip clip;
 		internal bool playing;
-		public float time { get; set; }
+		internal float time;
 		public float speed { get; set; } = 1;
 	}
 
@@ -109,11 +111,7 @@ namespace UnityEngine
 
 		public AnimationState this[string name] => states[name];
 
-		public bool isPlaying => states.Values.Any(s => s.playing);
-
 		public void AddClip(AnimationClip clip, string newName) { states[newName] = new AnimationState { clip = clip }; }
-
-		public bool IsPlaying(string name) => states[name].playing;
 
 		/// <summary>
 		/// Stops the other clips; a clip that is already playing goes on without a rewind.
@@ -154,10 +152,12 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		readonly Dictionary<string, int> integers = new Dictionary<string, int>();
-		string state;
 
 		public int GetInteger(string name) => integers.TryGetValue(name, out int value) ? value : 0;
 		public void SetInteger(string name, int value) { integers[name] = value; }
-		public void Play(string stateName) { state = stateName; }
+		/// <summary>
+		/// No states are animated here.
+		/// </summary>
+		public void Play(string stateName) { }
 	}
 }

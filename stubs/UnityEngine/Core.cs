@@ -76,7 +76,6 @@ namespace UnityEngine
 		public Vector3 localPosition { get => position; set => position = value; }
 		public Quaternion rotation { get; set; } = Quaternion.identity;
 
-		public void SetParent(Transform parent) { this.parent = parent; }
 		public void Translate(Vector3 translation) { position = position + translation; }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 	}

@@ -56,8 +56,6 @@ namespace UnityEngine
 			float length = (float)Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
 			return new Quaternion(q.x / length, q.y / length, q.z / length, q.w / length);
 		}
-
-		public override string ToString() => $"({x:F2}, {y:F2}, {z:F2}, {w:F2})";
 	}
 
 	public struct Color
