@@ -85,7 +85,7 @@ public static class Program
 			if (o.GetComponent<TextMesh>() is TextMesh mesh)
 				screen.Append(" \"" + mesh.text + "\"");
 			if (o.GetComponent<Image>() is Image image && image.enabled)
-				screen.Append(" image " + image.sprite?.name + Tint(image.color));
+				screen.Append(" image " + image.sprite?.name + " " + image.color);
 			if (o.GetComponent<SpriteRenderer>() is SpriteRenderer sprite)
 				screen.Append(" sprite " + sprite.sprite?.name);
 			if (o.GetComponent<RectTransform>() is RectTransform bar)
