@@ -103,7 +103,7 @@ public static class Program
 		return screen.ToString();
 	}
 
-	static string Tint(Color color) => color.ToString() == Color.white.ToString() ? "" : " " + color;
+	static string Tint(Color color) => color.Equals(Color.white) ? "" : " " + color;
 
 	static bool Visible(GameObject o)
 	{
