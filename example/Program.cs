@@ -36,9 +36,12 @@ public static class Program
 					.FirstOrDefault(b => b.GetType().Name == call[0] && b.isActiveAndEnabled);
 				if (script == null)
 					return "no active " + call[0] + "\n";
+				MethodInfo method = call.Length > 1 ? script.GetType().GetMethod(call[1]) : null;
+				if (method == null)
+					return "no method " + words[1] + "\n";
 				try
 				{
-					script.GetType().GetMethod(call[1]).Invoke(script, null);
+					method.Invoke(script, null);
 				}
 				catch (TargetInvocationException e)
 				{
@@ -47,11 +50,16 @@ public static class Program
 				Frame();
 				return "";
 			case "type":
-				GameObject.Find(words[1]).GetComponent<Text>().text = words.Length > 2 ? words[2] : "";
+				Text field = GameObject.Find(words[1])?.GetComponent<Text>();
+				if (field == null)
+					return "no text " + words[1] + "\n";
+				field.text = words.Length > 2 ? words[2] : "";
 				Frame();
 				return "";
 			case "wait":
-				Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture));
+				if (!float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
+					return "not a number: " + words[1] + "\n";
+				Engine.Run(seconds);
 				return "";
 			case "show":
 				return Screen();

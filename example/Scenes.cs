@@ -44,6 +44,7 @@ public static class Scenes
 		Obj("QualCompeticao", menuCanvas).AddComponent<Image>();
 
 		GameObject menuGO = Obj("Menu");
+		menuGO.AddComponent<Player>();
 		Menu menu = menuGO.AddComponent<Menu>();
 		menu.menuCanvas = menuCanvas;
 		menu.calendarioCanvas = Obj("CalendarioCanvas");
@@ -51,7 +52,6 @@ public static class Scenes
 		menu.menuExit = Obj("MenuExit");
 		menu.atualTextureCompeticao = Sprites("A4", "A3", "A2", "A1", "S");
 		menu.statusAlegriaTexture = Sprites("Triste", "Normal", "Feliz");
-		menuGO.AddComponent<Player>();
 		menuGO.AddComponent<SaveGame>();
 		Obj("Particle System").AddComponent<ParticleSystem>();
 
