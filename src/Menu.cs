@@ -283,7 +283,7 @@ public class Menu : MonoBehaviour {
 		Player.playerAlegria += 2;
 		
 		menuCanvas.SetActive (true);
-		calendarioCanvas.SetActive (false);
+		canvasCaridade.SetActive (false);
 		
 	}
 
@@ -303,7 +303,7 @@ public class Menu : MonoBehaviour {
 		Player.playerAlegria += 1;
 
 		menuCanvas.SetActive (true);
-		calendarioCanvas.SetActive (false);
+		canvasCaridade.SetActive (false);
 	}
 
 	public void DoarSangue()
@@ -312,7 +312,7 @@ public class Menu : MonoBehaviour {
 		Player.playerAlegria += 5;
 		
 		menuCanvas.SetActive (true);
-		calendarioCanvas.SetActive (false);	
+		canvasCaridade.SetActive (false);	
 		
 	}
 

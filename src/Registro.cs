@@ -73,23 +73,22 @@ public class Registro : MonoBehaviour {
 
         if(NadadorAgasalho.numeroPele == 0)
         {
-            // Alpha is 1 out of 255, so the colour is nearly transparent.
-            quadradoCorPele.color = new Color32(255,209, 127, 1);
+            quadradoCorPele.color = new Color32(255,209, 127, 255);
 
         }
         if (NadadorAgasalho.numeroPele == 1)
         {
-            quadradoCorPele.color = new Color32(201, 154, 85, 1);
+            quadradoCorPele.color = new Color32(201, 154, 85, 255);
 
         }
         if (NadadorAgasalho.numeroPele == 2)
         {
-            quadradoCorPele.color = new Color32(107, 82, 52, 1);
+            quadradoCorPele.color = new Color32(107, 82, 52, 255);
 
         }
         if (NadadorAgasalho.numeroPele == 3)
         {
-            quadradoCorPele.color = new Color32(91, 69, 40, 1);
+            quadradoCorPele.color = new Color32(91, 69, 40, 255);
 
         }
 

@@ -73,10 +73,10 @@ public class RoteiroAdv : MonoBehaviour
 			transform.position = aaaa;
 		}
 		NadarAoContrario();
-		// After the finish, the swimmer is held at the same x = 550 while it waits.
+		// After the finish, the swimmer is held at the x where it finished while it waits.
 		if (esperandoResultado)
 		{
-			aaaa.Set(550, transform.position.y, transform.position.z);
+			aaaa.Set(aaaa.x, transform.position.y, transform.position.z);
 			transform.position = aaaa;
 		}
 	}
@@ -227,6 +227,7 @@ public class RoteiroAdv : MonoBehaviour
 
     public void EsperandoResultado()
 	{
+		aaaa = transform.position;
 		esperandoResultado = true;
 		terminandoProva = false;
 		animacaoAdv.Play("EsperandoAdv");
@@ -238,10 +239,10 @@ public class RoteiroAdv : MonoBehaviour
 	/// </summary>
 	private IEnumerator RoupaPele()
 	{
-		// The integer Random.Range excludes its upper bound, so the result is 0-2.
-		numeroSorteioPele = Random.Range(0, 3);
-		// The integer upper bound is excluded, so the result is 1-7.
-		numeroSorteioShorts = Random.Range(1, 8);
+		// The integer Random.Range excludes its upper bound, so the result is 0-3.
+		numeroSorteioPele = Random.Range(0, 4);
+		// The integer upper bound is excluded, so the result is 1-8.
+		numeroSorteioShorts = Random.Range(1, 9);
 		// Waits one second before touching the materials.
 		yield return new WaitForSeconds(1f);
 		// Material slot 0 is the skin and slot 1 is the shorts. Accessing materials gives this

@@ -68,8 +68,8 @@ public class RoteiroAdvEight : MonoBehaviour
         NadarAoContrario();
         if (esperandoResultado)
         {
-            // After the finish, the swimmer is held at x = 550.
-            aaaa.Set(550, transform.position.y, transform.position.z);
+            // After the finish, the swimmer is held at the x where it finished.
+            aaaa.Set(aaaa.x, transform.position.y, transform.position.z);
             transform.position = aaaa;
         }
     }
@@ -206,6 +206,7 @@ public class RoteiroAdvEight : MonoBehaviour
 
     public void EsperandoResultado()
     {
+        aaaa = transform.position;
         esperandoResultado = true;
         terminandoProva = false;
         animacaoAdv.Play("EsperandoAdv");
@@ -217,10 +218,10 @@ public class RoteiroAdvEight : MonoBehaviour
     /// </summary>
     private IEnumerator RoupaPele()
     {
-        // The integer upper bound is excluded, so the result is 0-2.
-        numeroSorteioPele = Random.Range(0, 3);
-        // The result is 1-7.
-        numeroSorteioShorts = Random.Range(1, 8);
+        // The integer upper bound is excluded, so the result is 0-3.
+        numeroSorteioPele = Random.Range(0, 4);
+        // The result is 1-8.
+        numeroSorteioShorts = Random.Range(1, 9);
         yield return new WaitForSeconds(1f);
         // Slot 0 is the skin and slot 1 is the shorts. Accessing materials creates per-renderer
         // copies.

@@ -63,8 +63,8 @@ public class RoteiroAdvFive : MonoBehaviour
         NadarAoContrario();
         if (esperandoResultado)
         {
-            // Held at x = 550 while waiting for the result.
-            aaaa.Set(550, transform.position.y, transform.position.z);
+            // Held at the x where it finished while waiting for the result.
+            aaaa.Set(aaaa.x, transform.position.y, transform.position.z);
             transform.position = aaaa;
         }
     }
@@ -206,6 +206,7 @@ public class RoteiroAdvFive : MonoBehaviour
 
     public void EsperandoResultado()
     {
+        aaaa = transform.position;
         esperandoResultado = true;
         terminandoProva = false;
         animacaoAdv.Play("EsperandoAdv");
@@ -217,10 +218,10 @@ public class RoteiroAdvFive : MonoBehaviour
     /// </summary>
     private IEnumerator RoupaPele()
     {
-        // The result is 0-2, because the integer upper bound is excluded.
-        numeroSorteioPele = Random.Range(0, 3);
-        // The result is 1-7.
-        numeroSorteioShorts = Random.Range(1, 8);
+        // The result is 0-3, because the integer upper bound is excluded.
+        numeroSorteioPele = Random.Range(0, 4);
+        // The result is 1-8.
+        numeroSorteioShorts = Random.Range(1, 9);
         yield return new WaitForSeconds(1f);
         playerRoupa.GetComponent<Renderer>().materials[0].mainTexture = pele[numeroSorteioPele];
 

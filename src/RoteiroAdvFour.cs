@@ -65,8 +65,8 @@ public class RoteiroAdvFour : MonoBehaviour
 		NadarAoContrario();
 		if (esperandoResultado)
 		{
-			// Held at x = 550 after finishing.
-			aaaa.Set(550, transform.position.y, transform.position.z);
+			// Held at the x where it finished.
+			aaaa.Set(aaaa.x, transform.position.y, transform.position.z);
 			transform.position = aaaa;
 		}
 	}
@@ -199,6 +199,7 @@ public class RoteiroAdvFour : MonoBehaviour
 
 	public void EsperandoResultado()
 	{
+		aaaa = transform.position;
 		esperandoResultado = true;
 		terminandoProva = false;
 		animacaoAdv.Play("EsperandoAdv");
@@ -206,10 +207,10 @@ public class RoteiroAdvFour : MonoBehaviour
 
 	private IEnumerator RoupaPele()
 	{
-		// The result is 0-2, because the integer upper bound is excluded.
-		numeroSorteioPele = UnityEngine.Random.Range(0, 3);
-		// The result is 1-7.
-		numeroSorteioShorts = UnityEngine.Random.Range(1, 8);
+		// The result is 0-3, because the integer upper bound is excluded.
+		numeroSorteioPele = UnityEngine.Random.Range(0, 4);
+		// The result is 1-8.
+		numeroSorteioShorts = UnityEngine.Random.Range(1, 9);
 		yield return new WaitForSeconds(1f);
 		// Slot 0 is the skin and slot 1 is the shorts.
 		playerRoupa.GetComponent<Renderer>().materials[0].mainTexture = pele[numeroSorteioPele];

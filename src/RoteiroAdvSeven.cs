@@ -86,11 +86,11 @@ public class RoteiroAdvSeven : MonoBehaviour
 
 		NadarAoContrario ();
 
-		// After the finish the swimmer is also held at x 550 every frame, which overrides any
-		// later movement.
+		// After the finish the swimmer is held at the x where it finished every frame, which
+		// overrides any later movement.
 		if (esperandoResultado)
 		{
-			aaaa.Set (550, transform.position.y, transform.position.z);
+			aaaa.Set (aaaa.x, transform.position.y, transform.position.z);
 			transform.position = aaaa;
 		}
 	}
@@ -234,6 +234,7 @@ public class RoteiroAdvSeven : MonoBehaviour
 
 	public void EsperandoResultado()
 	{
+		aaaa = transform.position;
 		esperandoResultado = true;
 		terminandoProva = false;
 		animacaoAdv.Play ("EsperandoAdv");
@@ -244,8 +245,8 @@ public class RoteiroAdvSeven : MonoBehaviour
 
 	IEnumerator RoupaPele()
 	{
-		numeroSorteioPele = UnityEngine.Random.Range(0,3);
-		numeroSorteioShorts = UnityEngine.Random.Range(1,8);
+		numeroSorteioPele = UnityEngine.Random.Range(0,4);
+		numeroSorteioShorts = UnityEngine.Random.Range(1,9);
 
 		// Skin and shorts are applied one second after Start. Renderer.materials gives
 		// per-renderer instances, so the colour affects only this swimmer.

@@ -154,9 +154,9 @@ public class RoteiroGame : MonoBehaviour
         { Nadar = false; rodar = true;}
 
 
-        // The finish only counts once the start is over, so passing the wall during the dive or
+        // The finish only counts on the return leg, so passing the wall during the dive or
         // tutorial does not end the race.
-        if (other.tag == "ColisorFinalizando" && !Largada && !tutorial && !Saltar) 
+        if (other.tag == "ColisorFinalizando" && !Largada && !tutorial && !Saltar && nadarAoContrario) 
         { nadarAoContrario = false; Nadar = false; terminarProva = true; animacoes.Play("ChegadaCopia");}
 
         

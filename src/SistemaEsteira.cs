@@ -37,6 +37,8 @@ public class SistemaEsteira : MonoBehaviour
 		tempo=1;
 		esforco=0.1f;
 		forca=100;
+		// Static, so a gain from an earlier session is cleared before this one.
+		novoNivelPlayer=0;
 	}
 	void Update () 
 	{

@@ -37,8 +37,9 @@ public class Sistemamusculacao : MonoBehaviour
 		aSoma = aSomaGO.GetComponent<Text>();
 
 		// Static, so it survives scene loads; it is reset here on every Start so each session
-		// counts series from zero.
+		// counts series from zero, and gains nothing from an earlier session.
 		sequencias = 0; 
+		novoNivelPlayerForca = 0.0f;
 
 
 		sTextGO = GameObject.Find("Sequencias");
@@ -96,7 +97,7 @@ public class Sistemamusculacao : MonoBehaviour
 			RoteiroTreinos.postreino = true;
 			
 			// The 0 and 0.2 tiers apply only in the TreinoForca scene; the 0.3 tier below applies
-			// in any scene, and elsewhere six or seven series keep the previous static value.
+			// in any scene, and elsewhere up to seven series gain nothing.
 			if(Application.loadedLevelName == "TreinoForca")
 			{
 				if(sequencias <= 5) //quanto mais séries se executa antes da força acabar, mais pontos se adquire em força

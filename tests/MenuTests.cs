@@ -122,15 +122,19 @@ public class MenuTests
 		Game.NewCareer();
 		Player.playerAlegria = 0;
 		Game.Start("Menu");
-		Game.Play("press Menu.EnsinarCriancas");
+		Game.Play("press Menu.Calendariou", "press Menu.Caridade", "press Menu.EnsinarCriancas");
 		Assert.Equal((2, 2), (Calendario.semanas, Player.playerAlegria));
+		// Each choice closes the charity panel and goes back to the menu.
+		Assert.True(Game.Shown("MenuCanvas") && !Game.Shown("CaridadeCanvas"));
 		Game.Play("press Menu.AlimentarPobres");
 		Assert.Equal((3, 5), (Calendario.semanas, Player.playerAlegria));
-		Game.Play("press Menu.PlantarArvore");
+		Game.Play("press Menu.Calendariou", "press Menu.Caridade", "press Menu.PlantarArvore");
 		Assert.Equal((4, 5), (Calendario.semanas, Player.playerAlegria));
+		Assert.True(Game.Shown("MenuCanvas") && !Game.Shown("CaridadeCanvas"));
 		Player.playerAlegria = 0;
-		Game.Play("press Menu.DoarSangue");
+		Game.Play("press Menu.Calendariou", "press Menu.Caridade", "press Menu.DoarSangue");
 		Assert.Equal((6, 5), (Calendario.semanas, Player.playerAlegria));
+		Assert.True(Game.Shown("MenuCanvas") && !Game.Shown("CaridadeCanvas"));
 	}
 
 	[Fact]

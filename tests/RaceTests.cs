@@ -59,6 +59,9 @@ public class RaceTests
 		Assert.Equal((Tempo.tempoFeito * 100).ToString("00:00"), Game.Text("Tempo"));
 		Assert.InRange(Tempo.tempoFeito, 30, 50);
 		Assert.Equal(Tempo.tempoFeito, Menu.MelhorTempo);
+		// Every swimmer waits for the result at the finish wall, where it touched it.
+		Game.Play("wait 2");
+		Assert.All(swimmers, swimmer => Assert.InRange(Game.X(swimmer), 1030, 1050));
 
 		int lugar = finished.IndexOf(0);
 		Game.Play("press TerminandoProva.toMenu");

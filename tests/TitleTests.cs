@@ -108,7 +108,7 @@ public class TitleTests
 		Game.Play("press Registro.MudarIdade");
 		Assert.Equal("17", Game.Text("Age"));
 
-		// Every skin, the first one too, shows its own colour in the square, and the fifth press comes back to the first.
+		// Every skin, the first one too, shows its own opaque colour in the square, and the fifth press comes back to the first.
 		Color[] colours = new Color[5];
 		for (int i = 0; i < 5; i++)
 		{
@@ -116,6 +116,7 @@ public class TitleTests
 			Game.Play("press Registro.MudarCorPele");
 		}
 		Assert.Equal(4, colours.Take(4).Distinct().Count());
+		Assert.All(colours, colour => Assert.Equal(1f, colour.a));
 		Assert.Equal(colours[0], colours[4]);
 
 		Game.Play("press Registro.btnParaOMenu");
