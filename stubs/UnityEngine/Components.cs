@@ -58,7 +58,12 @@ namespace UnityEngine
 
 	public class TextMesh : Component
 	{
-		public string text { get; set; } = "";
+		string content = "";
+
+		/// <summary>
+		/// As in the engine, a null text reads back as empty.
+		/// </summary>
+		public string text { get => content; set => content = value ?? ""; }
 	}
 
 	public class Canvas : Behaviour { }
