@@ -33,7 +33,7 @@ public class RoteiroAdv : MonoBehaviour
 	public GameObject playerRoupa;
 
 	public bool rodar;
-	private Vector3 aaaa;
+	private Vector3 posicaoFixa;
 	public bool largada, saltar, nadar, nadarAoContrario, terminandoProva;
 
 	private void Start()
@@ -69,15 +69,15 @@ public class RoteiroAdv : MonoBehaviour
 		{
 			// While turning, the swimmer is pinned at x = 550 so the turn animation plays in place
 			// at the wall.
-			aaaa.Set(550, transform.position.y, transform.position.z);
-			transform.position = aaaa;
+			posicaoFixa.Set(550, transform.position.y, transform.position.z);
+			transform.position = posicaoFixa;
 		}
 		NadarAoContrario();
 		// After the finish, the swimmer is held at the x where it finished while it waits.
 		if (esperandoResultado)
 		{
-			aaaa.Set(aaaa.x, transform.position.y, transform.position.z);
-			transform.position = aaaa;
+			posicaoFixa.Set(posicaoFixa.x, transform.position.y, transform.position.z);
+			transform.position = posicaoFixa;
 		}
 	}
 
@@ -227,7 +227,7 @@ public class RoteiroAdv : MonoBehaviour
 
     public void EsperandoResultado()
 	{
-		aaaa = transform.position;
+		posicaoFixa = transform.position;
 		esperandoResultado = true;
 		terminandoProva = false;
 		animacaoAdv.Play("EsperandoAdv");

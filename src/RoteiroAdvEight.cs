@@ -32,7 +32,7 @@ public class RoteiroAdvEight : MonoBehaviour
     public GameObject playerRoupa;
 
     public bool rodar;
-    private Vector3 aaaa;
+    private Vector3 posicaoFixa;
     public bool largada, saltar, nadar, nadarAoContrario, terminandoProva;
 
     private void Start()
@@ -62,15 +62,15 @@ public class RoteiroAdvEight : MonoBehaviour
         if (rodar && !nadar)
         {
             // While turning, the swimmer is held at x = 550, the wall position.
-            aaaa.Set(550, transform.position.y, transform.position.z);
-            transform.position = aaaa;
+            posicaoFixa.Set(550, transform.position.y, transform.position.z);
+            transform.position = posicaoFixa;
         }
         NadarAoContrario();
         if (esperandoResultado)
         {
             // After the finish, the swimmer is held at the x where it finished.
-            aaaa.Set(aaaa.x, transform.position.y, transform.position.z);
-            transform.position = aaaa;
+            posicaoFixa.Set(posicaoFixa.x, transform.position.y, transform.position.z);
+            transform.position = posicaoFixa;
         }
     }
 
@@ -206,7 +206,7 @@ public class RoteiroAdvEight : MonoBehaviour
 
     public void EsperandoResultado()
     {
-        aaaa = transform.position;
+        posicaoFixa = transform.position;
         esperandoResultado = true;
         terminandoProva = false;
         animacaoAdv.Play("EsperandoAdv");

@@ -27,7 +27,7 @@ public class RoteiroAdvFive : MonoBehaviour
     public GameObject playerRoupa;
 
     public bool rodar;
-    private Vector3 aaaa;
+    private Vector3 posicaoFixa;
     public bool largada, saltar, nadar, nadarAoContrario, terminandoProva;
 
     private void Start()
@@ -57,15 +57,15 @@ public class RoteiroAdvFive : MonoBehaviour
         // Held at x = 550 while turning.
         if (rodar && !nadar)
         {
-            aaaa.Set(550, transform.position.y, transform.position.z);
-            transform.position = aaaa;
+            posicaoFixa.Set(550, transform.position.y, transform.position.z);
+            transform.position = posicaoFixa;
         }
         NadarAoContrario();
         if (esperandoResultado)
         {
             // Held at the x where it finished while waiting for the result.
-            aaaa.Set(aaaa.x, transform.position.y, transform.position.z);
-            transform.position = aaaa;
+            posicaoFixa.Set(posicaoFixa.x, transform.position.y, transform.position.z);
+            transform.position = posicaoFixa;
         }
     }
 
@@ -206,7 +206,7 @@ public class RoteiroAdvFive : MonoBehaviour
 
     public void EsperandoResultado()
     {
-        aaaa = transform.position;
+        posicaoFixa = transform.position;
         esperandoResultado = true;
         terminandoProva = false;
         animacaoAdv.Play("EsperandoAdv");

@@ -30,7 +30,7 @@ public class RoteiroAdvFour : MonoBehaviour
 	public GameObject playerRoupa;
 
 	public bool rodar;
-	private Vector3 aaaa;
+	private Vector3 posicaoFixa;
 	public bool largada, saltar, nadar, nadarAoContrario, terminandoProva;
 
 	private void Start()
@@ -59,15 +59,15 @@ public class RoteiroAdvFour : MonoBehaviour
 		if (rodar && !nadar)
 		{
 			// Held at x = 550 while turning.
-			aaaa.Set(550, transform.position.y, transform.position.z);
-			transform.position = aaaa;
+			posicaoFixa.Set(550, transform.position.y, transform.position.z);
+			transform.position = posicaoFixa;
 		}
 		NadarAoContrario();
 		if (esperandoResultado)
 		{
 			// Held at the x where it finished.
-			aaaa.Set(aaaa.x, transform.position.y, transform.position.z);
-			transform.position = aaaa;
+			posicaoFixa.Set(posicaoFixa.x, transform.position.y, transform.position.z);
+			transform.position = posicaoFixa;
 		}
 	}
 
@@ -199,7 +199,7 @@ public class RoteiroAdvFour : MonoBehaviour
 
 	public void EsperandoResultado()
 	{
-		aaaa = transform.position;
+		posicaoFixa = transform.position;
 		esperandoResultado = true;
 		terminandoProva = false;
 		animacaoAdv.Play("EsperandoAdv");

@@ -40,7 +40,7 @@ public class RoteiroAdvSeven : MonoBehaviour
 	public bool nadarAoContrario;
 	public bool terminandoProva;
 	public bool esperandoResultado;
-	Vector3 aaaa;
+	Vector3 posicaoFixa;
 
 	public Transform bipedTranform;
 
@@ -80,8 +80,8 @@ public class RoteiroAdvSeven : MonoBehaviour
 		// While turning, x is held at 550 so the turn animation plays in place at the wall.
 		if (rodar && !nadar)
 		{
-			aaaa.Set (550, transform.position.y, transform.position.z);
-			transform.position = aaaa;
+			posicaoFixa.Set (550, transform.position.y, transform.position.z);
+			transform.position = posicaoFixa;
 		}
 
 		NadarAoContrario ();
@@ -90,8 +90,8 @@ public class RoteiroAdvSeven : MonoBehaviour
 		// overrides any later movement.
 		if (esperandoResultado)
 		{
-			aaaa.Set (aaaa.x, transform.position.y, transform.position.z);
-			transform.position = aaaa;
+			posicaoFixa.Set (posicaoFixa.x, transform.position.y, transform.position.z);
+			transform.position = posicaoFixa;
 		}
 	}
 
@@ -234,7 +234,7 @@ public class RoteiroAdvSeven : MonoBehaviour
 
 	public void EsperandoResultado()
 	{
-		aaaa = transform.position;
+		posicaoFixa = transform.position;
 		esperandoResultado = true;
 		terminandoProva = false;
 		animacaoAdv.Play ("EsperandoAdv");
