@@ -106,9 +106,9 @@ public class RoteiroAdv : MonoBehaviour
 	/// <summary>
 	/// The tag strings must match the tags on the trigger colliders in the scene.
 	/// </summary>
-	private void OnTriggerEnter(Collider otio)
+	private void OnTriggerEnter(Collider other)
 	{
-		if (otio.tag == "ColisorRodando")
+		if (other.tag == "ColisorRodando")
 		{
 			animacaoAdv.Play("RodandoAdv");
 
@@ -118,7 +118,7 @@ public class RoteiroAdv : MonoBehaviour
 
 		// The finish trigger only counts on the return leg, so touching it on the way out is
 		// ignored.
-		if (otio.tag == "ColisorFinalizando" && nadarAoContrario)
+		if (other.tag == "ColisorFinalizando" && nadarAoContrario)
 		{
 			nadarAoContrario = false;
 			nadar = false;

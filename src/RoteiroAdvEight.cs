@@ -93,10 +93,10 @@ public class RoteiroAdvEight : MonoBehaviour
         animacaoAdv.Play("SaltoAdv");
     }
 
-    private void OnTriggerEnter(Collider otio)
+    private void OnTriggerEnter(Collider other)
     {
         // The tag strings must match the trigger colliders placed in the scene.
-        if (otio.tag == "ColisorRodando")
+        if (other.tag == "ColisorRodando")
         {
             animacaoAdv.Play("RodandoAdv");
 
@@ -105,7 +105,7 @@ public class RoteiroAdvEight : MonoBehaviour
         }
 
         // The finish only counts while swimming back, so touching it on the way out does nothing.
-        if (otio.tag == "ColisorFinalizando" && nadarAoContrario)
+        if (other.tag == "ColisorFinalizando" && nadarAoContrario)
         {
             nadarAoContrario = false;
             nadar = false;

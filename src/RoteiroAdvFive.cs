@@ -92,10 +92,10 @@ public class RoteiroAdvFive : MonoBehaviour
         print("Salatr");
     }
 
-    private void OnTriggerEnter(Collider otio)
+    private void OnTriggerEnter(Collider other)
     {
         // The tags must match the scene's trigger colliders.
-        if (otio.tag == "ColisorRodando")
+        if (other.tag == "ColisorRodando")
         {
             animacaoAdv.Play("RodandoAdv");
 
@@ -104,7 +104,7 @@ public class RoteiroAdvFive : MonoBehaviour
         }
 
         // The finish only counts on the return leg.
-        if (otio.tag == "ColisorFinalizando" && nadarAoContrario)
+        if (other.tag == "ColisorFinalizando" && nadarAoContrario)
         {
             nadarAoContrario = false;
             nadar = false;

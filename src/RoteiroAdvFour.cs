@@ -90,10 +90,10 @@ public class RoteiroAdvFour : MonoBehaviour
 		animacaoAdv.Play("SaltoAdv");
 	}
 
-	private void OnTriggerEnter(Collider otio)
+	private void OnTriggerEnter(Collider other)
 	{
 		// The tags must match the scene's trigger colliders.
-		if (otio.tag == "ColisorRodando")
+		if (other.tag == "ColisorRodando")
 		{
 			animacaoAdv.Play("RodandoAdv");
 
@@ -102,7 +102,7 @@ public class RoteiroAdvFour : MonoBehaviour
 		}
 
 		// The finish only counts on the return leg.
-		if (otio.tag == "ColisorFinalizando" && nadarAoContrario)
+		if (other.tag == "ColisorFinalizando" && nadarAoContrario)
 		{
 			nadarAoContrario = false;
 			nadar = false;

@@ -117,9 +117,9 @@ public class RoteiroAdvSix : MonoBehaviour
 	}
 
 
-	void OnTriggerEnter(Collider otio)
+	void OnTriggerEnter(Collider other)
 	{
-		if (otio.tag == ("ColisorRodando"))
+		if (other.tag == "ColisorRodando")
 		{
 			animacaoAdv.Play ("RodandoAdv");
 			nadar = false;
@@ -128,7 +128,7 @@ public class RoteiroAdvSix : MonoBehaviour
 
 		// The finish counts only on the return leg, so touching this trigger on the way out has no
 		// effect.
-		if (otio.tag == ("ColisorFinalizando") && nadarAoContrario)
+		if (other.tag == "ColisorFinalizando" && nadarAoContrario)
 		{
 			nadarAoContrario = false;
 			nadar = false;

@@ -118,9 +118,9 @@ public class RoteiroAdvThree : MonoBehaviour
 	}
 
 
-	void OnTriggerEnter(Collider otio)
+	void OnTriggerEnter(Collider other)
 	{
-		if (otio.tag == ("ColisorRodando"))
+		if (other.tag == "ColisorRodando")
 		{
 			animacaoAdv.Play ("RodandoAdv");
 			nadar = false;
@@ -129,7 +129,7 @@ public class RoteiroAdvThree : MonoBehaviour
 
 		// The finish counts only on the return leg, so touching this trigger on the way out has no
 		// effect.
-		if (otio.tag == ("ColisorFinalizando") && nadarAoContrario)
+		if (other.tag == "ColisorFinalizando" && nadarAoContrario)
 		{
 			nadarAoContrario = false;
 			nadar = false;
