@@ -146,7 +146,7 @@ public class RoteiroAdv : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Presumably called from the turn animation. It ends the pin at x = 550 and starts the return
+	/// Called at the end of the turn animation. It ends the pin at x = 550 and starts the return
 	/// leg.
 	/// </summary>
 	public void PlayAfterGiro()
@@ -279,8 +279,7 @@ public class RoteiroAdv : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Presumably called at the end of the dive animation. It switches from diving to forward
-	/// swimming.
+	/// Called at the end of the dive animation. It switches from diving to forward swimming.
 	/// </summary>
 	public void aoSaltar()
 	{

@@ -106,7 +106,7 @@ public class RoteiroAdvSeven : MonoBehaviour
 	IEnumerator ComecarJogoAdv()
 	{
 		// Waits 20 s for the crowd and intro before the opponent gets ready. The dive then happens
-		// 25.2 to 5.8 s later, 25.2 to 25.8 s after Start in total.
+		// 5.2 to 5.8 s later, 25.2 to 25.8 s after Start in total.
 		yield return new WaitForSeconds (20);
 		animacaoAdv.Play ("PreaparaSaltoAdv");
 		// A random wait of 5.2 to 5.8 s staggers the dives so opponents don't leave the block
